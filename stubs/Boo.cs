@@ -1,0 +1,2 @@
+// Stand-in: the scripts import this namespace but use nothing of it.
+namespace Boo.Lang.Runtime { }
