@@ -1,5 +1,4 @@
-// The example plays the engine's part: it builds the two scenes in code, as the inspector would have
-// set the fields, and turns each line of standard input into one engine event.
+// The example plays the engine: it builds the scenes in code and makes each input line one event.
 using System;
 using UnityEngine;
 

@@ -31,7 +31,7 @@ public class Component : Object {
 
 public class MonoBehaviour : Component { }
 public class Transform : Component { public Vector3 position; public Quaternion rotation; }
-public class Renderer : Component { public Material material = new Material(); }
+public class Renderer : Component { public Material material = new(); }
 public class Material { public Color color { set => Console.WriteLine("Color " + value); } }
 public class AudioClip : Object { }
 
@@ -40,9 +40,9 @@ public class AudioSource {
 }
 
 public class GameObject : Object {
-    public static List<GameObject> all = new List<GameObject>();
+    public static List<GameObject> all = new();
     public Transform transform = new Transform();
-    public List<Component> components = new List<Component>();
+    public List<Component> components = new();
 
     public GameObject(string name) {
         this.name = name;
@@ -70,7 +70,7 @@ public record struct Vector3(float x, float y, float z) {
 }
 
 public record struct Color(float r, float g, float b, float a) {
-    public static Color green = new Color(0, 1, 0, 1), white = new Color(1, 1, 1, 1);
+    public static Color green = new(0, 1, 0, 1), white = new(1, 1, 1, 1);
     public override string ToString() => $"({r}, {g}, {b}, {a})";
 }
 
@@ -84,18 +84,18 @@ public static class Debug { public static void Log(object message) => Console.Wr
 public static class Screen { public static int width = 800, height = 600; }
 
 public static class Time {
-    public static float frame, timeScale = 1;  // frame: the length the host gives this frame
+    public static float frame, timeScale = 1;
     public static float deltaTime => frame * timeScale;
 }
 
 public static class Input {
-    public static string key;  // pressed by the host in this frame, or null
+    public static string key;  // pressed by the host this frame
     public static bool GetKeyDown(string name) => name == key;
 }
 
 public static class Application {
     public static bool isPlaying = true;
-    public static Action[] levels;  // the host's scene builders, by index
+    public static Action[] levels;  // scene builders, by index
 
     public static void LoadLevel(int index) {
         Console.WriteLine("LoadLevel " + index);
