@@ -13,7 +13,7 @@ public partial class pokaz : MonoBehaviour {
 
     public virtual new void Update() {
         // Uses scaled time, so the clock stops once timeScale is 0.
-        czas = (czas + Time.deltaTime);
+        czas += Time.deltaTime;
         UnityEngine.Debug.Log(czas);
     }
 
@@ -23,19 +23,19 @@ public partial class pokaz : MonoBehaviour {
         if (punkty <= 10) {
             ++punkty;
         } else {
-            Time.timeScale = ((float)(0));
+            Time.timeScale = 0;
         }
     }
 
     public virtual new void OnGUI() {
         // Screen.width / Screen.width is 1 for any nonzero size, so these boxes sit near the
         // top-left corner.
-        GUI.Box(new Rect(((float)(Screen.width / Screen.width)), ((float)((Screen.height / Screen.height) + 10)), ((float)(140)), ((float)(25))), " Zniszczonych kapsuł ");
-        GUI.Box(new Rect(((float)((Screen.width / Screen.width) + 40)), ((float)((Screen.height / Screen.height) + 50)), ((float)(50)), ((float)(25))), punkty.ToString("f0"));
-        GUI.Box(new Rect(((float)(Screen.width / 2)), ((float)((Screen.height / Screen.height) + 10)), ((float)(140)), ((float)(25))), ("Czas : " + czas.ToString("f0")) + " s ");
+        GUI.Box(new Rect(Screen.width / Screen.width, Screen.height / Screen.height + 10, 140, 25), " Zniszczonych kapsuł ");
+        GUI.Box(new Rect(Screen.width / Screen.width + 40, Screen.height / Screen.height + 50, 50, 25), punkty.ToString("f0"));
+        GUI.Box(new Rect(Screen.width / 2, Screen.height / Screen.height + 10, 140, 25), "Czas : " + czas.ToString("f0") + " s ");
         // Shown only at 11, the value where counting stops.
         if (punkty == 11) {
-            GUI.Box(new Rect(((float)(Screen.width / 2)), ((float)(Screen.height / 2)), ((float)(140)), ((float)(25))), " Gratulacje! ");
+            GUI.Box(new Rect(Screen.width / 2, Screen.height / 2, 140, 25), " Gratulacje! ");
         }
     }
 
