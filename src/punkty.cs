@@ -16,9 +16,7 @@ public partial class punkty : MonoBehaviour {
     /// carry.
     /// </summary>
     public virtual new void OnTriggerEnter() {
-        pokaz b = null;
-        b = (((pokaz)(this.pokaz.GetComponent("pokaz"))));
-        b.dodajPunkty();
+        ((pokaz)this.pokaz.GetComponent("pokaz")).dodajPunkty();
     }
 
     public virtual new void Main() { }
