@@ -27,12 +27,12 @@ public partial class respawn : MonoBehaviour {
 
     public virtual new void spaw_car() {
         // Fixed spawn point (70, 0.5, -160) in world space, with no rotation.
-        spawn_position = new Vector3(((float)(70)), 0.5f, ((float)(-(160))));
-        UnityEngine.GameObject clone = (((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(this.gameObject, ((Vector3)(spawn_position)), Quaternion.identity))));
+        spawn_position = new Vector3(70, 0.5f, -160);
+        UnityEngine.Object.Instantiate(gameObject, (Vector3)spawn_position, Quaternion.identity);
     }
 
     public respawn() : base() {
-        high = -(5);
+        high = -5;
     }
 
     public virtual new void Main() { }
